@@ -87,7 +87,8 @@ namespace QuadaRo.Example
 			((IDisposable)docEvents).Dispose();
 		}
 		/// <summary>
-		/// Has the component raise the event, then prints what came back by reference.
+		/// Has the component raise the event, then prints the arguments as they came back: by-ref
+		/// values that a handler wrote show there.
 		/// </summary>
 		private static void Raise(ComponentStub component, string name, params object[] args)
 		{

@@ -63,6 +63,13 @@ namespace QuadaRo.Tests
 			this.events.ExpandAll += this.expandAll;
 			this.events.ClearAll += this.clearAll;
 		}
+		private void RaiseNotifications()
+		{
+			foreach (string name in DocCodeAnalyzerTests.Notifications)
+			{
+				this.component.Raise(name, new object[0]);
+			}
+		}
 		private object[] RaiseFindMenuPopupAsked()
 		{
 			object[] args = { 2.5f, 4f, true, 3, false, "op" };
@@ -89,10 +96,7 @@ namespace QuadaRo.Tests
 		public void NotificationsReachOnlyTheirOwnHandler()
 		{
 			this.AddNotifications();
-			foreach (string name in DocCodeAnalyzerTests.Notifications)
-			{
-				this.component.Raise(name, new object[0]);
-			}
+			this.RaiseNotifications();
 			Assert.Equal(DocCodeAnalyzerTests.Notifications, this.heard);
 		}
 		[Fact]
@@ -121,10 +125,7 @@ namespace QuadaRo.Tests
 			this.events.FindMenuPopupAsked -= this.findMenuPopupAsked;
 			this.events.FindSelectInCode -= this.findSelectInCode;
 			Assert.Equal(1, this.component.Connections);
-			foreach (string name in DocCodeAnalyzerTests.Notifications)
-			{
-				this.component.Raise(name, new object[0]);
-			}
+			this.RaiseNotifications();
 			this.RaiseFindMenuPopupAsked();
 			this.component.Raise("Highlight", new object[] { false });
 			Assert.Equal(new[] { "highlight False" }, this.heard);
@@ -143,10 +144,7 @@ namespace QuadaRo.Tests
 			Assert.Equal(0, this.component.Connections);
 			this.events.Refresh += () => this.heard.Add("Refresh again");
 			Assert.Equal(2, this.component.LookUps);
-			foreach (string name in DocCodeAnalyzerTests.Notifications)
-			{
-				this.component.Raise(name, new object[0]);
-			}
+			this.RaiseNotifications();
 			Assert.Equal(new[] { "Refresh again" }, this.heard);
 		}
 		[Fact]
