@@ -65,7 +65,6 @@ namespace QuadaRo
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			Guid guid = new Guid(new byte[]
 			{
 				243,
@@ -85,8 +84,7 @@ namespace QuadaRo
 				170,
 				15
 			});
-			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
-			this.m_ConnectionPoint = connectionPoint;
+			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		/// <summary>
@@ -107,12 +105,10 @@ namespace QuadaRo
 					this.Init();
 				}
 				__CCodeAnalyzer_SinkHelper sinkHelper = new __CCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
 				// If Advise throws, the sink never reaches the list. Advise runs before the
 				// delegate is set, so an event fired in between finds a null delegate and is
 				// skipped.
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_MenuPopupAskedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -183,9 +179,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__CCodeAnalyzer_SinkHelper sinkHelper = new __CCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_OperationAskedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -249,9 +243,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__CCodeAnalyzer_SinkHelper sinkHelper = new __CCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_BrowseInCodeAskedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}

@@ -122,7 +122,6 @@ namespace QuadaRo
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			Guid guid = new Guid(new byte[]
 			{
 				99,
@@ -142,8 +141,7 @@ namespace QuadaRo
 				86,
 				4
 			});
-			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
-			this.m_ConnectionPoint = connectionPoint;
+			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			// A fresh list is created whenever the connection point is looked up. Every add after
 			// this relies on it being non-null.
 			this.m_aEventSinkHelpers = new ArrayList();
@@ -166,12 +164,10 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
 				// If Advise throws, the sink never reaches the list. Advise runs before the
 				// delegate is set, so an event fired in between finds a null delegate and is
 				// skipped.
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_FindMenuPopupAskedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -246,9 +242,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_FindSelectInCodeDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -319,9 +313,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_NewFindCADelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -392,9 +384,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_RefreshDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -464,9 +454,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_CollapseAllDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -536,9 +524,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_ExpandAllDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -608,9 +594,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_HighlightDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -680,9 +664,7 @@ namespace QuadaRo
 					this.Init();
 				}
 				__DocCodeAnalyzer_SinkHelper sinkHelper = new __DocCodeAnalyzer_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-				sinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_ClearAllDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
