@@ -65,25 +65,7 @@ namespace QuadaRo
 		/// </summary>
 		private void Init()
 		{
-			Guid guid = new Guid(new byte[]
-			{
-				243,
-				146,
-				215,
-				18,
-				192,
-				5,
-				40,
-				79,
-				146,
-				7,
-				231,
-				53,
-				49,
-				236,
-				170,
-				15
-			});
+			Guid guid = typeof(__CCodeAnalyzer).GUID;
 			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}

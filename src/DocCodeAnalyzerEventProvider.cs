@@ -122,25 +122,7 @@ namespace QuadaRo
 		/// </summary>
 		private void Init()
 		{
-			Guid guid = new Guid(new byte[]
-			{
-				99,
-				172,
-				189,
-				167,
-				11,
-				83,
-				216,
-				71,
-				151,
-				109,
-				183,
-				164,
-				233,
-				156,
-				86,
-				4
-			});
+			Guid guid = typeof(__DocCodeAnalyzer).GUID;
 			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			// A fresh list is created whenever the connection point is looked up. Every add after
 			// this relies on it being non-null.
